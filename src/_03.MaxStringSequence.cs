@@ -17,8 +17,7 @@ class MaxStringSequence
 
         // Counts matching neighbour pairs, not elements, so the printing loop runs max+1 times.
         int max = 0;
-        // Holds the text of the latest match found in any direction, which need not belong to the
-        // longest run.
+        // Holds the text of the longest run found so far.
         string maxString = " ";
         for (int row = 0; row < rows; row++)
         {
@@ -35,10 +34,6 @@ class MaxStringSequence
                     if (str[row, i] == str[row, i + 1])
                     {
                         countRow++;
-                        // The row, column and diagonal checks move the outer loop counters
-                        // forward, so later checks start from the end of the run just found.
-                        col++;
-                        maxString = str[row, col];
                     }
                     else
                     {
@@ -51,8 +46,6 @@ class MaxStringSequence
                     if (str[row, col] == str[j + 1, col])
                     {
                         countCol++;
-                        row++;
-                        maxString = str[row, col];
                     }
                     else
                     {
@@ -65,9 +58,6 @@ class MaxStringSequence
                     if (str[row, col] == str[i + 1, j + 1])
                     {
                         countDiag++;
-                        row++;
-                        col++;
-                        maxString = str[row, col];
                     }
                     else
                     {
@@ -78,14 +68,17 @@ class MaxStringSequence
                 if (max < countRow)
                 {
                     max = countRow;
+                    maxString = str[row, col];
                 }
                 if (max < countCol)
                 {
                     max = countCol;
+                    maxString = str[row, col];
                 }
                 if (max < countDiag)
                 {
                     max = countDiag;
+                    maxString = str[row, col];
                 }
             }
         }
