@@ -19,11 +19,11 @@ public class ProgramTests
         // after runs of "b" along a column, a row and a diagonal, and before a shorter column of "b".
         string src = Path.Combine(AppContext.BaseDirectory, "../../../../../src/");
         string dir = Directory.CreateTempSubdirectory().FullName;
-        string source = File.ReadAllText(src + "_03.MaxStringSequence.cs");
+        string source = File.ReadAllText(src + "MaxStringSequence.cs");
         int start = source.IndexOf("{", source.IndexOf("string[,] str"));
         int end = source.IndexOf("};", start);
         string matrix = """{ { "b", "c", "a", "a" }, { "b", "b", "a", "b" }, { "a", "b", "a", "b" } }""";
-        File.WriteAllText(Path.Combine(dir, "_03.MaxStringSequence.cs"), source.Substring(0, start) + matrix + source.Substring(end + 1));
+        File.WriteAllText(Path.Combine(dir, "MaxStringSequence.cs"), source.Substring(0, start) + matrix + source.Substring(end + 1));
         File.Copy(src + "MaxStringSequence.csproj", Path.Combine(dir, "MaxStringSequence.csproj"));
         Process.Start("dotnet", "build " + dir + " -o " + dir + "/out").WaitForExit();
 
